@@ -26,6 +26,12 @@ public class ScriptTests
 		AssertAt(Moving, 6, 3);
 		Engine.Step(30);
 		AssertAt(Moving, 0, 0);
+		// At 30 frames a second the cycle still lasts its second.
+		PlatformMoving Slower = new GameObject().AddComponent<PlatformMoving>();
+		Slower.m_EndPos = new Vector2(6, 3);
+		Slower.m_iCycleLengthInSecs = 1;
+		Engine.Step(17, 30);
+		AssertAt(Slower, 6, 3);
 	}
 
 	[Fact]

@@ -186,9 +186,13 @@ namespace UnityEngine
 	{
 		internal const int c_iFramesPerSecond = 60;
 
+		internal static double s_dTime;
+
 		public static int frameCount { get; internal set; }
 
-		public static float deltaTime { get { return 1.0f / c_iFramesPerSecond; } }
+		public static float time { get { return (float)s_dTime; } }
+
+		public static float deltaTime { get; internal set; } = 1.0f / c_iFramesPerSecond;
 	}
 
 	public static class Debug
@@ -205,13 +209,15 @@ namespace UnityEngine
 	public static class Engine
 	{
 		/// <summary>
-		/// Runs frames: each script of each object still in the scene gets Start once before its first frame, then FixedUpdate and Update.
+		/// Runs frames at a frame rate: each script of each object still in the scene gets Start once before its first frame, then FixedUpdate and Update.
 		/// </summary>
-		public static void Step(int a_iFrames = 1)
+		public static void Step(int a_iFrames = 1, int a_iFramesPerSecond = Time.c_iFramesPerSecond)
 		{
 			for (int iFrame = 0; iFrame < a_iFrames; iFrame++)
 			{
 				Time.frameCount++;
+				Time.deltaTime = 1.0f / a_iFramesPerSecond;
+				Time.s_dTime += 1.0 / a_iFramesPerSecond;
 				foreach (MonoBehaviour Script in GameObject.s_Scene.SelectMany(a_Object => a_Object.m_Components).OfType<MonoBehaviour>().ToArray())
 				{
 					if (!Script.m_bStarted)

@@ -17,9 +17,9 @@ namespace Platforms.Moving
 
 		private Vector3 m_StartPos = Vector3.zero;
 
-		private int m_iBirthFrame;
+		private float m_fBirthTime;
 
-		private int m_iCurrentFrame;
+		private float m_fCurrentTime;
 
 		private float m_fCyclePosition;
 
@@ -35,16 +35,16 @@ namespace Platforms.Moving
 
 			m_StartPos = Instance.position;
 
-			m_iBirthFrame = Time.frameCount;
+			m_fBirthTime = Time.time;
 
-			m_iCurrentFrame = m_iBirthFrame;
+			m_fCurrentTime = m_fBirthTime;
 		}
 		
 		void Update () 
 		{
-			m_iCurrentFrame = (Time.frameCount - m_iBirthFrame) % (m_iCycleLengthInSecs * c_iFramesPerSecond);
+			m_fCurrentTime = (Time.time - m_fBirthTime) % m_iCycleLengthInSecs;
 
-			m_fCyclePosition = (float)m_iCurrentFrame / (float)(m_iCycleLengthInSecs * c_iFramesPerSecond);
+			m_fCyclePosition = m_fCurrentTime / m_iCycleLengthInSecs;
 		}
 		void FixedUpdate()
 		{
