@@ -4,12 +4,6 @@ namespace Platforms.Moving
 {
 	public class PlatformMoving : PlatformBase 
 	{
-		#region Constants
-		/// <summary>
-		/// Defined as number of frames per second
-		/// </summary>
-		private const int c_iFramesPerSecond = 60;
-		#endregion
 		#region Variable Data
 		public int m_iCycleLengthInSecs = 6;
 
